@@ -1,0 +1,13 @@
+using System;
+
+namespace Installer
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Installer.Main.Start();
+        }
+    }
+}
